@@ -17,6 +17,25 @@ namespace RALNOZA.Store.Model
         下线
     }
 
+    public enum StoreType
+    {
+    }
+
+    public enum StoreCnn
+    {
+        自建
+    }
+
+    public enum BusinessState
+    {
+        申请中
+    }
+
+    public enum StoreUserStatus
+    {
+        未绑定
+    }
+
     public enum StorePartInfoType
     {
         部门,

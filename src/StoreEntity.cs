@@ -200,7 +200,7 @@ namespace RALNOZA.Store.Model
         /// <summary>
         /// 界面来源
         /// </summary>
-        public StoreCnn? StoreCnn { get; set; } = StoreCnn.自建;
+        public StoreCnn? StoreCnn { get; set; } = RALNOZA.Store.Model.StoreCnn.自建;
 
         /// <summary>
         /// 经度保留小数点后 6 位，如 116.397128

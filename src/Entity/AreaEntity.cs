@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
+using RALNOZA.Base.Client;
 using RALNOZA.Utils;
 using System;
 using System.ComponentModel.DataAnnotations;

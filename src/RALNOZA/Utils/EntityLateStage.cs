@@ -9,8 +9,8 @@ namespace RALNOZA.Utils
     {
         /// <summary>
         /// Stamps the entries before they are written: added rows get their creation stamps,
-        /// changed rows their modification stamps, and a deleted FullEntity is kept as a change
-        /// with its deletion stamps instead.
+        /// changed rows their modification stamps, and a deleted FullEntity is kept, owned parts
+        /// and all, as a change with its deletion stamps instead.
         /// </summary>
         public static void LateStage(IEnumerable<EntityEntry> entries, LoginUser loginUser)
         {
@@ -32,6 +32,9 @@ namespace RALNOZA.Utils
                     //框架逻辑删除
                     case EntityState.Deleted when entity is FullEntity full:
                         entry.State = EntityState.Modified;
+                        // Removing the row removed its owned parts too; they stay with it.
+                        foreach (var owned in entry.References.Select(r => r.TargetEntry).Where(e => e?.State == EntityState.Deleted && e.Metadata.IsOwned()))
+                            owned.State = EntityState.Modified;
                         full.IsDeleted = true;
                         full.DeletionTime = now;
                         full.DeleterId = userId;

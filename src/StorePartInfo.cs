@@ -24,7 +24,7 @@ namespace RALNOZA.Store.Model
         /// 路径长度
         /// </summary>
         [NotMapped]
-        public int PathLength { get { return Path.Length; } }
+        public int PathLength { get { return Path?.Length ?? 0; } }
         /// <summary>
         /// 名称
         /// </summary>

@@ -55,7 +55,7 @@ namespace RALNOZA.Store.Model.Entity
         /// Depth of the node, counted as five characters per level: a 15-character path gives 3.
         /// </summary>
         [NotMapped]
-        public int PathLength => Path.Length / 5;
+        public int PathLength => (Path?.Length ?? 0) / 5;
 
         [NotMapped]
         public string ParentName { get; set; }

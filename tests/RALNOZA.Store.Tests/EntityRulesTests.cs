@@ -97,10 +97,12 @@ public class EntityRulesTests
         Assert.Equal(new[] { "丙" }, part.StoreUserName);
         Assert.Null(new StorePartInfo().StoreUserName);
         Assert.Equal(10, part.PathLength);
+        Assert.Contains("\"PathLength\":0", JsonConvert.SerializeObject(new StorePartInfo()));
 
         var storeArea = new StoreAreaEntity { UserIds = new[] { A }, StoreAreaInfo = new StoreAreaInfo { Path = "000010000200003" } };
         Assert.Equal(new[] { A }, storeArea.UserIds);
         Assert.Equal(3, storeArea.StoreAreaInfo.PathLength);
+        Assert.Equal(0, new StoreAreaInfo().PathLength);
         storeArea.UserIds = null;
         Assert.Equal("", storeArea._UserIds);
         Assert.Null(storeArea.UserIds);
